@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class Sound : MonoBehaviour
+{
+    public static float vol = .7f;
+
+    void Update()
+    {
+        GetComponent<AudioSource>().volume = vol;
+    }
+}
