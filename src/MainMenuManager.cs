@@ -20,6 +20,8 @@ public class MainMenuManager : MonoBehaviour
 	{	
 		
 		Cursor.visible = true;
+		sounds.sprite = soundoff[sound ? 0 : 1];
+		musics.sprite = musiconoff[music ? 0 : 1];
 		
 	}
 

@@ -3,6 +3,7 @@ using UnityEngine;
 public class TriggerOpen : MonoBehaviour
 {
     public GameObject targetObj;
+    int pressing;
     void Start()
     {
         
@@ -20,17 +21,21 @@ public class TriggerOpen : MonoBehaviour
         if(other.tag=="Player"||other.tag=="chair")
         {
             Debug.Log("btn pressed");
+            pressing++;
             targetObj.GetComponent<OpenDoor>().open = true;
             
         }
          
     }
     /// <summary>
-    /// Any collider leaving clears open, with no tag check.
+    /// Only the last Player or chair object leaving clears open.
     /// </summary>
     private void OnTriggerExit(Collider other)
     {
-        Debug.Log("btn un pressed");
-        targetObj.GetComponent<OpenDoor>().open = false;
+        if((other.tag=="Player"||other.tag=="chair")&&--pressing==0)
+        {
+            Debug.Log("btn un pressed");
+            targetObj.GetComponent<OpenDoor>().open = false;
+        }
     }
 }

@@ -24,8 +24,8 @@ public class Jobs
     [InlineData("MainMenu OnClickMusicbtn\nMainMenu OnClickMusicbtn\n",
         "MusicButton shows music_off\nMusic volume 0\nMusicButton shows music_on\nMusic volume 0.7\n")]
     [InlineData("LevelSelect OnClickback\n", "LevelSelect plays\nLoading scene MainMenu\nAd shown\n")]
-    [InlineData("Plate OnTriggerEnter Player\nPlate OnTriggerExit Box\nPlate OnTriggerEnter Box\nPlate OnTriggerEnter Chair\n",
-        "btn pressed\nDoorPanel hidden\nbtn un pressed\nDoorPanel shown\nbtn pressed\nDoorPanel hidden\n")]
+    [InlineData("Plate OnTriggerEnter Player\nPlate OnTriggerEnter Chair\nPlate OnTriggerExit Player\nPlate OnTriggerEnter Box\nPlate OnTriggerExit Box\nPlate OnTriggerExit Chair\n",
+        "btn pressed\nDoorPanel hidden\nbtn pressed\nbtn un pressed\nDoorPanel shown\n")]
     public void TapsAndSteps(string input, string printed) => Assert.EndsWith(printed, Run(input));
 
     [Fact]
