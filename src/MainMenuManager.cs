@@ -119,16 +119,16 @@ public class MainMenuManager : MonoBehaviour
       // need two entries.
       if(sound==false)
         {
-            sounds.GetComponent<Image>().sprite = soundoff[0];
+            sounds.sprite = soundoff[0];
             sound = true;
-            sounds.GetComponent<Image>().SetNativeSize();
+            sounds.SetNativeSize();
             
         }
         else
         {
-            sounds.GetComponent<Image>().sprite = soundoff[1];
+            sounds.sprite = soundoff[1];
             sound = false;
-            sounds.GetComponent<Image>().SetNativeSize();
+            sounds.SetNativeSize();
             
         }
     }
@@ -137,15 +137,15 @@ public class MainMenuManager : MonoBehaviour
 
         if (music == false)
         {
-            musics.GetComponent<Image>().sprite = musiconoff[0];
+            musics.sprite = musiconoff[0];
             music = true;
-            musics.GetComponent<Image>().SetNativeSize();
+            musics.SetNativeSize();
         }
         else
         {
-            musics.GetComponent<Image>().sprite = musiconoff[1];
+            musics.sprite = musiconoff[1];
             music = false;
-            musics.GetComponent<Image>().SetNativeSize();
+            musics.SetNativeSize();
 
         }
     }
