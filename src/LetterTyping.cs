@@ -12,7 +12,7 @@ public class LetterTyping : MonoBehaviour
     {
         // The text is read before it is cleared. The coroutine waits a second before adding
         // letters, so the clearing below happens first.
-        startPrinting(MyText.text.ToString());
+        startPrinting(MyText.text);
         MyText.text = string.Empty;
     }
     public void startPrinting(string str)
