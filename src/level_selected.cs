@@ -21,7 +21,7 @@ public class level_selected : MonoBehaviour
 		{
             locks[u].SetActive(false);
 			 // Each lock must be a child of its level's Button.
-			 locks[u].gameObject.transform.parent.GetComponent<Button>().interactable = true;
+			 locks[u].transform.parent.GetComponent<Button>().interactable = true;
 
 		}
 	}

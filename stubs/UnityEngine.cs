@@ -21,7 +21,6 @@ namespace UnityEngine
         public Transform transform;
         List<Component> components = new();
         public GameObject(string name) { this.name = name; transform = AddComponent<Transform>(); }
-        public GameObject gameObject => this;
         public void SetActive(bool value)
         {
             if (value != activeSelf) Console.WriteLine(name + (value ? " shown" : " hidden"));
