@@ -15,10 +15,12 @@ public class TriggerOpen : MonoBehaviour
         
     }
 
+    bool Presses(Collider other) => other.tag=="Player"||other.tag=="chair";
+
     private void OnTriggerEnter(Collider other)
     {
         // Only objects tagged Player or chair press the plate, and targetObj must carry OpenDoor.
-        if(other.tag=="Player"||other.tag=="chair")
+        if(Presses(other))
         {
             Debug.Log("btn pressed");
             pressing++;
@@ -32,7 +34,7 @@ public class TriggerOpen : MonoBehaviour
     /// </summary>
     private void OnTriggerExit(Collider other)
     {
-        if((other.tag=="Player"||other.tag=="chair")&&--pressing==0)
+        if(Presses(other)&&--pressing==0)
         {
             Debug.Log("btn un pressed");
             targetObj.GetComponent<OpenDoor>().open = false;
